@@ -309,7 +309,7 @@ namespace TORNETIA
             RegistryKey rkey = Registry.CurrentUser.CreateSubKey(PrinterControl.subKey);
             rkey.SetValue("PrinterName", PrnCtrl.PrinterName);
             rkey.SetValue("PortName", PrnCtrl.PortName);
-            rkey.SetValue("Porttype", (int)PrnCtrl.porttype);
+            rkey.SetValue("PortType", (int)PrnCtrl.porttype);
 
             // Clears the show flag on PrnCtrl before any pending status monitoring is stopped.
             PrnCtrl.bShow = false;

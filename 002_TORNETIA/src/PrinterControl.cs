@@ -141,7 +141,7 @@ namespace TORNETIA
 				PORT_INFO_1 pi =
 					(PORT_INFO_1)Marshal.PtrToStructure(
 										tmpPtr, typeof(PORT_INFO_1));
-				tmpPtr = (IntPtr)((int)tmpPtr + Marshal.SizeOf(
+				tmpPtr = (IntPtr)((long)tmpPtr + Marshal.SizeOf(
 										 typeof(PORT_INFO_1)));
 				rv[cnt] = pi.pName.ToString();
 			}
@@ -405,7 +405,8 @@ namespace TORNETIA
 				case PortType.LPT:
 					ChangeDriversPort();
 					string _LptName = PortName + ":";
-					if(LPTPortOpen(ref hPort, _LptName))
+					rc = LPTPortOpen(ref hPort, _LptName);
+					if(rc)
 					{
 						System.Threading.Thread.Sleep(100);
 						if(bClear)

@@ -1,0 +1,13 @@
+using System.IO.Ports;
+
+namespace TORNETIA
+{
+	public class ComInfo
+	{
+		public int BaudRate;
+		public int DataBits;
+		public StopBits StopBits;
+		public Parity Parity;
+		public Handshake Handshake;
+	}
+}

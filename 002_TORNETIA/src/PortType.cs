@@ -1,0 +1,4 @@
+namespace TORNETIA
+{
+	public enum PortType { none, COM, LPT, USB }
+}
