@@ -25,7 +25,7 @@ namespace TORNETIA
 			ProductLabel.Location = new Point(20, 20);
 			ProductLabel.Size = new Size(260, 40);
 			ProductLabel.Name = "ProductLabel";
-			ProductLabel.Text = Application.ProductName + "\r\nVersion " + Application.ProductVersion;
+			ProductLabel.Text = Application.ProductName + "\r\nVersion " + GetType().Assembly.GetName().Version.ToString(3);
 			OK.Location = new Point(110, 70);
 			OK.Size = new Size(80, 28);
 			OK.Name = "OK";
