@@ -10,11 +10,9 @@ namespace TORNETIA
 	/// The logo page: a BMP or PNG image, registered in the printer as an NV bit image with
 	/// FS q. The chosen file is kept in the registry for the next start.
 	/// </summary>
-	public class Logo : UserControl
+	public class Logo : PrinterPage
 	{
-		private PrinterControl PrnCtrl;
 		private string FileName;
-		private Label Title;
 		private Label FileLabel;
 		private PictureBox Preview;
 		private Button ChooseButton;
@@ -25,10 +23,8 @@ namespace TORNETIA
 			InitializeComponent();
 		}
 
-		public void InitData(PrinterControl Ctrl)
+		protected override void ShowData()
 		{
-			PrnCtrl = Ctrl;
-			Title.Text = PrnCtrl.PrinterName;
 			if (FileName == null)
 			{
 				RegistryKey key = Registry.CurrentUser.OpenSubKey(PrinterControl.subKey);
@@ -101,30 +97,16 @@ namespace TORNETIA
 				return;
 			}
 			byte[] data = MakeImageData();
-			PrnCtrl.WaitCursorControl.WaitCursorSet(true);
-			PrnCtrl.SetStopWatchStatusFlg();
-			if (PrnCtrl.Open(true))
-			{
-				PrnCtrl.Write(data, data.Length);
-				PrnCtrl.Close();
-			}
-			PrnCtrl.InitStopWatchStatusFlg();
-			PrnCtrl.WaitCursorControl.WaitCursorSet(false);
+			Transfer(() => PrnCtrl.Write(data, data.Length));
 		}
 
 		private void InitializeComponent()
 		{
-			Title = new Label();
 			FileLabel = new Label();
 			Preview = new PictureBox();
 			ChooseButton = new Button();
 			RegisterButton = new Button();
 			SuspendLayout();
-			Title.BackColor = SystemColors.GradientInactiveCaption;
-			Title.BorderStyle = BorderStyle.Fixed3D;
-			Title.Location = new Point(0, 0);
-			Title.Size = new Size(420, 24);
-			Title.Name = "Title";
 			ChooseButton.Location = new Point(10, 35);
 			ChooseButton.Size = new Size(100, 28);
 			ChooseButton.Name = "ChooseButton";
@@ -143,13 +125,11 @@ namespace TORNETIA
 			Preview.Size = new Size(400, 195);
 			Preview.SizeMode = PictureBoxSizeMode.Zoom;
 			Preview.Name = "Preview";
-			Controls.Add(Title);
 			Controls.Add(ChooseButton);
 			Controls.Add(RegisterButton);
 			Controls.Add(FileLabel);
 			Controls.Add(Preview);
 			Name = "Logo";
-			Size = new Size(420, 300);
 			ResumeLayout(false);
 		}
 	}

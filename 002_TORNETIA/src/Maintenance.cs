@@ -8,10 +8,8 @@ namespace TORNETIA
 	/// <summary>
 	/// The maintenance page: reads the printer's counters of lines fed and cuts with GS g 2.
 	/// </summary>
-	public class Maintenance : UserControl
+	public class Maintenance : PrinterPage
 	{
-		private PrinterControl PrnCtrl;
-		private Label Title;
 		private Label FeedLabel;
 		private Label CutLabel;
 		private TextBox FeedCount;
@@ -21,12 +19,6 @@ namespace TORNETIA
 		public Maintenance()
 		{
 			InitializeComponent();
-		}
-
-		public void InitData(PrinterControl Ctrl)
-		{
-			PrnCtrl = Ctrl;
-			Title.Text = PrnCtrl.PrinterName;
 		}
 
 		private string ReadCounter(byte n)
@@ -46,32 +38,21 @@ namespace TORNETIA
 
 		private void ReadButton_Click(object sender, EventArgs e)
 		{
-			PrnCtrl.WaitCursorControl.WaitCursorSet(true);
-			PrnCtrl.SetStopWatchStatusFlg();
-			if (PrnCtrl.Open(true))
+			Transfer(delegate
 			{
 				FeedCount.Text = ReadCounter(20);
 				CutCount.Text = ReadCounter(50);
-				PrnCtrl.Close();
-			}
-			PrnCtrl.InitStopWatchStatusFlg();
-			PrnCtrl.WaitCursorControl.WaitCursorSet(false);
+			});
 		}
 
 		private void InitializeComponent()
 		{
-			Title = new Label();
 			FeedLabel = new Label();
 			CutLabel = new Label();
 			FeedCount = new TextBox();
 			CutCount = new TextBox();
 			ReadButton = new Button();
 			SuspendLayout();
-			Title.BackColor = SystemColors.GradientInactiveCaption;
-			Title.BorderStyle = BorderStyle.Fixed3D;
-			Title.Location = new Point(0, 0);
-			Title.Size = new Size(420, 24);
-			Title.Name = "Title";
 			FeedLabel.Location = new Point(10, 43);
 			FeedLabel.Size = new Size(100, 20);
 			FeedLabel.Text = "Lines fed";
@@ -91,14 +72,12 @@ namespace TORNETIA
 			ReadButton.Name = "ReadButton";
 			ReadButton.Text = "Read";
 			ReadButton.Click += new EventHandler(ReadButton_Click);
-			Controls.Add(Title);
 			Controls.Add(FeedLabel);
 			Controls.Add(FeedCount);
 			Controls.Add(CutLabel);
 			Controls.Add(CutCount);
 			Controls.Add(ReadButton);
 			Name = "Maintenance";
-			Size = new Size(420, 300);
 			ResumeLayout(false);
 		}
 	}

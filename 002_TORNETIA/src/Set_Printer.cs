@@ -10,10 +10,8 @@ namespace TORNETIA
 	/// The settings page the model pages share: the memory switches MSW1 to MSW8, each shown as
 	/// 8 characters of 0 or 1, read from and written to the printer with GS ( E.
 	/// </summary>
-	public class Set_Printer : UserControl
+	public class Set_Printer : PrinterPage
 	{
-		private PrinterControl PrnCtrl;
-		private Label Title;
 		private TextBox[] Switch = new TextBox[8];
 		private Button ReadButton;
 		private Button WriteButton;
@@ -21,12 +19,6 @@ namespace TORNETIA
 		public Set_Printer()
 		{
 			InitializeComponent();
-		}
-
-		public void InitData(PrinterControl Ctrl)
-		{
-			PrnCtrl = Ctrl;
-			Title.Text = PrnCtrl.PrinterName;
 		}
 
 		private static byte[] Command(params byte[] Data)
@@ -39,21 +31,17 @@ namespace TORNETIA
 			return cmd;
 		}
 
-		private void Send(Action Transfer)
+		// The switches are read or written between GS ( E fn 1 (IN) and fn 2 (OUT).
+		private void Send(Action Switches)
 		{
 			byte[] In = Command(1, 0x49, 0x4e);
 			byte[] Out = Command(2, 0x4f, 0x55, 0x54);
-			PrnCtrl.WaitCursorControl.WaitCursorSet(true);
-			PrnCtrl.SetStopWatchStatusFlg();
-			if (PrnCtrl.Open(true))
+			Transfer(delegate
 			{
 				PrnCtrl.Write(In, In.Length);
-				Transfer();
+				Switches();
 				PrnCtrl.Write(Out, Out.Length);
-				PrnCtrl.Close();
-			}
-			PrnCtrl.InitStopWatchStatusFlg();
-			PrnCtrl.WaitCursorControl.WaitCursorSet(false);
+			});
 		}
 
 		private void ReadButton_Click(object sender, EventArgs e)
@@ -104,16 +92,9 @@ namespace TORNETIA
 
 		private void InitializeComponent()
 		{
-			Title = new Label();
 			ReadButton = new Button();
 			WriteButton = new Button();
 			SuspendLayout();
-			Title.BackColor = SystemColors.GradientInactiveCaption;
-			Title.BorderStyle = BorderStyle.Fixed3D;
-			Title.Location = new Point(0, 0);
-			Title.Size = new Size(420, 24);
-			Title.Name = "Title";
-			Controls.Add(Title);
 			for (int i = 0; i < 8; i++)
 			{
 				Label label = new Label();
@@ -142,7 +123,6 @@ namespace TORNETIA
 			Controls.Add(ReadButton);
 			Controls.Add(WriteButton);
 			Name = "Set_Printer";
-			Size = new Size(420, 300);
 			ResumeLayout(false);
 		}
 	}

@@ -8,10 +8,8 @@ namespace TORNETIA
 	/// <summary>
 	/// The test print page: prints the printer's model, interface and port, then feeds and cuts.
 	/// </summary>
-	public class TestPrint : UserControl
+	public class TestPrint : PrinterPage
 	{
-		private PrinterControl PrnCtrl;
-		private Label Title;
 		private Label PrintText;
 		private Button PrintButton;
 
@@ -20,10 +18,8 @@ namespace TORNETIA
 			InitializeComponent();
 		}
 
-		public void InitData(PrinterControl Ctrl)
+		protected override void ShowData()
 		{
-			PrnCtrl = Ctrl;
-			Title.Text = PrnCtrl.PrinterName;
 			PrintText.Text = MakeText();
 		}
 
@@ -49,28 +45,14 @@ namespace TORNETIA
 			data[0] = 0x1b; data[1] = 0x40;
 			text.CopyTo(data, 2);
 			data[data.Length - 4] = 0x1d; data[data.Length - 3] = 0x56; data[data.Length - 2] = 66;
-			PrnCtrl.WaitCursorControl.WaitCursorSet(true);
-			PrnCtrl.SetStopWatchStatusFlg();
-			if (PrnCtrl.Open(true))
-			{
-				PrnCtrl.Write(data, data.Length);
-				PrnCtrl.Close();
-			}
-			PrnCtrl.InitStopWatchStatusFlg();
-			PrnCtrl.WaitCursorControl.WaitCursorSet(false);
+			Transfer(() => PrnCtrl.Write(data, data.Length));
 		}
 
 		private void InitializeComponent()
 		{
-			Title = new Label();
 			PrintText = new Label();
 			PrintButton = new Button();
 			SuspendLayout();
-			Title.BackColor = SystemColors.GradientInactiveCaption;
-			Title.BorderStyle = BorderStyle.Fixed3D;
-			Title.Location = new Point(0, 0);
-			Title.Size = new Size(420, 24);
-			Title.Name = "Title";
 			PrintText.Location = new Point(10, 40);
 			PrintText.Size = new Size(400, 100);
 			PrintText.Name = "PrintText";
@@ -79,11 +61,9 @@ namespace TORNETIA
 			PrintButton.Name = "PrintButton";
 			PrintButton.Text = "Print";
 			PrintButton.Click += new EventHandler(PrintButton_Click);
-			Controls.Add(Title);
 			Controls.Add(PrintText);
 			Controls.Add(PrintButton);
 			Name = "TestPrint";
-			Size = new Size(420, 300);
 			ResumeLayout(false);
 		}
 	}
