@@ -14,7 +14,6 @@ namespace TORNETIA
 		public PrinterControl PrnCtrl;
 		private string Prefix;
 		protected ComboBox PortList;
-		private Label PortLabel;
 		private Button OK;
 		private Button Cancel;
 
