@@ -47,6 +47,32 @@ public class PrinterControlTests
 		}
 	}
 
+	[Theory]
+	[InlineData("RP 3200", PortType.COM, "COM9", "RP3200")]
+	[InlineData("RP 4150", PortType.LPT, "LPT9", "RP4150")]
+	public void AFailedOpenPutsTheRedirectedDriverPortBack(string model, PortType type, string port, string queue)
+	{
+		PRINTER_INFO_2 p2 = PrtAccess.GetPrinterInfo(queue);
+		string installed = p2.pPortName;
+		p2.pPortName = port + ":";
+		PrtAccess.SetPrinterInfo(queue, p2);
+		try
+		{
+			using (MainSheet sheet = UI.Sheet(true))
+			{
+				PrinterControl ctrl = UI.Get<PrinterControl>(sheet, "PrnCtrl");
+				ctrl.SelectPrinter(model, port, type);
+				Assert.Equal("Error", UI.Modal(() => ctrl.Open(true)));
+				Assert.Equal(port + ":", PrtAccess.GetPrinterInfo(queue).pPortName);
+			}
+		}
+		finally
+		{
+			p2.pPortName = installed;
+			PrtAccess.SetPrinterInfo(queue, p2);
+		}
+	}
+
 	[Fact]
 	public void EnumPortsListsTheSpoolersPorts()
 	{

@@ -57,6 +57,7 @@ namespace TORNETIA
                 string     PortName    = (string)rk.GetValue("PortName" , "USB001");
                 PortType   Porttype    = (PortType)rk.GetValue("PortType", PortType.USB);
 
+                rk.Close();
                 PrnCtrl.SelectPrinter(PrinterName, PortName, Porttype);
              }
 
@@ -102,12 +103,16 @@ namespace TORNETIA
             }catch(System.ComponentModel.Win32Exception ex)
             {
                 // Error 1155 means no application is associated with .pdf files. Any other start
-                // failure is caught here and nothing is shown.
+                // failure shows the system's error text.
                 if(ex.NativeErrorCode == 1155)
                 {
                     MessageBox.Show(Properties.Resources.NotInstalledPDFReader, Properties.Resources.MBTitle_Warning , System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                     
 }
+                else
+                {
+                    MessageBox.Show(ex.Message, Properties.Resources.MBTitle_Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                }
             
             }
         }
@@ -310,6 +315,7 @@ namespace TORNETIA
             rkey.SetValue("PrinterName", PrnCtrl.PrinterName);
             rkey.SetValue("PortName", PrnCtrl.PortName);
             rkey.SetValue("PortType", (int)PrnCtrl.porttype);
+            rkey.Close();
 
             // Clears the show flag on PrnCtrl before any pending status monitoring is stopped.
             PrnCtrl.bShow = false;

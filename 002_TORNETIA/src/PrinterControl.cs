@@ -178,6 +178,7 @@ namespace TORNETIA
 							// Serial settings are loaded only when the COM key exists; otherwise
 							// ComInfo is left as it is.
 							PortName		= (string)key.GetValue("PortName", "COM1");
+							key.Close();
 							LoadSerialSetteing();
 						}
 						else
@@ -190,6 +191,7 @@ namespace TORNETIA
 						if(key != null)
 						{
 							PortName		= (string)key.GetValue("PortName","LPT1");
+							key.Close();
 						}
 						else
 						{
@@ -201,6 +203,7 @@ namespace TORNETIA
 						if(key != null)
 						{
 							PortName		= (string)key.GetValue("PortName","USB001");
+							key.Close();
 						}
 						else
 						{
@@ -255,6 +258,7 @@ namespace TORNETIA
 				ComInfo.StopBits	= (StopBits)key.GetValue("StopBits",StopBits.One);
 				ComInfo.Parity		= (Parity)key.GetValue("Parity", Parity.None);
 				ComInfo.Handshake	= (Handshake)key.GetValue("Handshake", Handshake.None);
+				key.Close();
 			}
 		}
 
@@ -276,6 +280,7 @@ namespace TORNETIA
 						key.SetValue("StopBits", (int)ComInfo.StopBits);
 						key.SetValue("Parity", (int)ComInfo.Parity);
 						key.SetValue("Handshake", (int)ComInfo.Handshake);
+						key.Close();
 					}
 					break;
 				case PortType.LPT:
@@ -283,6 +288,7 @@ namespace TORNETIA
 					if(key != null)
 					{
 						key.SetValue("PortName", PortName);
+						key.Close();
 					}
 					break;
 				case PortType.USB:
@@ -290,6 +296,7 @@ namespace TORNETIA
 					if(key != null)
 					{
 						key.SetValue("PortName", PortName);
+						key.Close();
 					}
 					break;
 			}
@@ -443,7 +450,8 @@ namespace TORNETIA
 					if(bClear && rc)
 					{
 						// The reply is read in 60-byte pieces until it contains one of the three
-						// key strings. The loop ends only on a match or on a failed send or read.
+						// key strings. A failed send or read, or a read that brings nothing, closes
+						// the port and ends the loop.
 						byte [] Send = {0x1d,0x49,0x42};
 						byte [] Recv = new byte[60];
 						uint Length = (uint)Send.GetLength(0);
@@ -455,12 +463,14 @@ namespace TORNETIA
 						if(!USB_SendData(Send,Length))
 						{
 							// Returning here skips the error box below.
+							USB_ClosePort();
 							return false;
 						}
 						do
 						{
-							if(!USB_GetData(Recv,60,ref RecvSize))
+							if(!USB_GetData(Recv,60,ref RecvSize) || RecvSize == 0)
 							{
+								USB_ClosePort();
 								return false;
 							}
 							string result = Encoding.UTF8.GetString(Recv);
@@ -474,6 +484,7 @@ namespace TORNETIA
 			}
 			if(!rc)
 			{
+				RestoreDriversPort();
 				MessageBox.Show(TORNETIA.Properties.Resources.Failure_Port, TORNETIA.Properties.Resources.MBTitle_Error, 
 					MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
@@ -726,10 +737,10 @@ namespace TORNETIA
 						{
 						case PortType.COM:
 						case PortType.LPT:
-							// Only the first four characters are compared, so "COM1" matches a
-							// driver port of "COM1:". A port name shorter than four characters
-							// never matches.
-							if (PortName.Length >= 4 && PortName == CurrentPort.Substring(0, 4))
+							// The driver port is compared without its trailing colon, so "COM1"
+							// matches "COM1:" and "COM10" matches "COM10:". A port name shorter
+							// than four characters never matches.
+							if (PortName.Length >= 4 && PortName == CurrentPort.TrimEnd(':'))
 							{
 								ChangePrintertName = PrinterName;
 								OriginalPortName = p2.pPortName;

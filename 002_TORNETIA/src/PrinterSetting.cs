@@ -85,6 +85,7 @@ namespace TORNETIA
 						{
 							UpdateInfo();
 						}
+						setting.Dispose();
 					}
 					break;
 				case PortType.LPT:
@@ -95,6 +96,7 @@ namespace TORNETIA
 						{
 							UpdateInfo();
 						}
+						setting.Dispose();
 					}
 					break;
 				case PortType.USB:
@@ -105,6 +107,7 @@ namespace TORNETIA
 						{
 							UpdateInfo();
 						}
+						setting.Dispose();
 					}
 					break;
 			}

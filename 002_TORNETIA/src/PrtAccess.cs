@@ -89,7 +89,10 @@ namespace TORNETIA
 			IntPtr hPrinter;
 			if (!OpenPrinter(printerName, out hPrinter, pd))
 			{
-				throw new Win32Exception(Marshal.GetLastWin32Error());
+				// The error code is taken before the buffer is freed, which may overwrite it.
+				int error = Marshal.GetLastWin32Error();
+				Marshal.FreeHGlobal(pd);
+				throw new Win32Exception(error);
 			}
 			IntPtr pInfo = IntPtr.Zero;
 
@@ -107,10 +110,10 @@ namespace TORNETIA
 			}
 			finally
 			{
+				ClosePrinter(hPrinter);
 				Marshal.FreeHGlobal(pd);
 				Marshal.FreeHGlobal(pInfo);
 			}
-			ClosePrinter(hPrinter);
 			return rc;
 		}
 	}
