@@ -40,7 +40,9 @@ namespace TORNETIA
 		{
 			if (FileName != null)
 			{
-				Registry.CurrentUser.CreateSubKey(PrinterControl.subKey).SetValue("LogoFile", FileName);
+				RegistryKey key = Registry.CurrentUser.CreateSubKey(PrinterControl.subKey);
+				key.SetValue("LogoFile", FileName);
+				key.Close();
 			}
 		}
 
