@@ -288,7 +288,7 @@ namespace TORNETIA
         /// <summary>
         /// Copies the current printer and port names from PrnCtrl into the header labels.
         /// </summary>
-        public void SetPriterInfo()
+        public void SetPrinterInfo()
         {
             printer_name.Text = PrnCtrl.PrinterName; 
             interface_name.Text = PrnCtrl.PortName;

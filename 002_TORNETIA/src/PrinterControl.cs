@@ -73,7 +73,7 @@ namespace TORNETIA
 		}
 		public const uint PRINTER_ATTRIBUTE_ENABLE_BIDI = 0x00000800;
 
-		string ChangePrintertName = "";
+		string ChangedPrinterName = "";
 		string OriginalPortName = "";
 		private PrinterList[] List;
 
@@ -155,7 +155,7 @@ namespace TORNETIA
 			porttype		= Type;
 			if(porttype == PortType.COM)
 			{
-				LoadSerialSetteing();
+				LoadSerialSetting();
 			}
 		}
 		//----------------------
@@ -179,7 +179,7 @@ namespace TORNETIA
 							// ComInfo is left as it is.
 							PortName		= (string)key.GetValue("PortName", "COM1");
 							key.Close();
-							LoadSerialSetteing();
+							LoadSerialSetting();
 						}
 						else
 						{
@@ -246,7 +246,7 @@ namespace TORNETIA
 			}
 		}
 		//-----------------------
-		private void LoadSerialSetteing()
+		private void LoadSerialSetting()
 		{
 			RegistryKey key = Registry.CurrentUser.OpenSubKey(subKey + "\\COM");
 			if(key != null)
@@ -742,7 +742,7 @@ namespace TORNETIA
 							// than four characters never matches.
 							if (PortName.Length >= 4 && PortName == CurrentPort.TrimEnd(':'))
 							{
-								ChangePrintertName = PrinterName;
+								ChangedPrinterName = PrinterName;
 								OriginalPortName = p2.pPortName;
 								p2.pPortName = "FILE:";
 								PrtAccess.SetPrinterInfo(PrinterName, p2);
@@ -761,14 +761,14 @@ namespace TORNETIA
 		{
 			// Restores only after ChangeDriversPort has recorded a change. Clearing both fields
 			// afterwards makes a repeat call do nothing.
-			if (ChangePrintertName.Length > 0
+			if (ChangedPrinterName.Length > 0
 			 && OriginalPortName.Length > 0)
 			{
-				PRINTER_INFO_2 p2 = PrtAccess.GetPrinterInfo(ChangePrintertName);
+				PRINTER_INFO_2 p2 = PrtAccess.GetPrinterInfo(ChangedPrinterName);
 				p2.pPortName = OriginalPortName;
-				PrtAccess.SetPrinterInfo(ChangePrintertName, p2);
+				PrtAccess.SetPrinterInfo(ChangedPrinterName, p2);
 			}
-			ChangePrintertName = "";
+			ChangedPrinterName = "";
 			OriginalPortName = "";
 		}
 	}

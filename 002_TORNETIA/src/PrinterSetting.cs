@@ -145,7 +145,7 @@ namespace TORNETIA
 				if ((PrinterName != null) && (porttype != PortType.none))
 				{
 					PrnCtrl.SelectPrinter(PrinterName, porttype);
-					Form.SetPriterInfo();
+					Form.SetPrinterInfo();
 				}
 				PrnCtrl.SavePortInfo();
 			}
@@ -177,7 +177,7 @@ namespace TORNETIA
 									MainSheet Form = (MainSheet)ParentForm;
 									if (Form != null)
 									{
-										Form.SetPriterInfo();
+										Form.SetPrinterInfo();
 									}
 									PrnCtrl.SavePortInfo();
 								}
