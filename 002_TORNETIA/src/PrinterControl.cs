@@ -230,12 +230,12 @@ namespace TORNETIA
 					printertype = Printer.type;
 					bBIDI		= Printer.bBIDI;
 
-					// The loop variable hides the PrinterName field. bBIDI turns true if any
-					// installed printer using this model's first driver has bidirectional support
-					// enabled. GetPrinterInfo throws if a printer cannot be opened.
-					foreach(string PrinterName in PrinterSettings.InstalledPrinters)
+					// bBIDI turns true if any installed printer using this model's first driver has
+					// bidirectional support enabled. GetPrinterInfo throws if a printer cannot be
+					// opened.
+					foreach(string InstalledPrinter in PrinterSettings.InstalledPrinters)
 					{
-						PRINTER_INFO_2 p2 = PrtAccess.GetPrinterInfo(PrinterName);
+						PRINTER_INFO_2 p2 = PrtAccess.GetPrinterInfo(InstalledPrinter);
 						if(p2.pDriverName == DriverNames[0]&&(p2.Attributes & PRINTER_ATTRIBUTE_ENABLE_BIDI)!=0)
 						{
 							bBIDI = true;
@@ -727,9 +727,9 @@ namespace TORNETIA
 			// and its old port are kept for RestoreDriversPort. USB ports are never redirected.
 			foreach (string DriverName in DriverNames)
 			{
-				foreach (string PrinterName in PrinterSettings.InstalledPrinters)
+				foreach (string InstalledPrinter in PrinterSettings.InstalledPrinters)
 				{
-					PRINTER_INFO_2 p2 = PrtAccess.GetPrinterInfo(PrinterName);
+					PRINTER_INFO_2 p2 = PrtAccess.GetPrinterInfo(InstalledPrinter);
 					if (p2.pDriverName == DriverName)
 					{
 						string CurrentPort = p2.pPortName;
@@ -742,10 +742,10 @@ namespace TORNETIA
 							// than four characters never matches.
 							if (PortName.Length >= 4 && PortName == CurrentPort.TrimEnd(':'))
 							{
-								ChangedPrinterName = PrinterName;
+								ChangedPrinterName = InstalledPrinter;
 								OriginalPortName = p2.pPortName;
 								p2.pPortName = "FILE:";
-								PrtAccess.SetPrinterInfo(PrinterName, p2);
+								PrtAccess.SetPrinterInfo(InstalledPrinter, p2);
 								// Returning after the first change keeps exactly one saved name
 								// and port pair for RestoreDriversPort to put back.
 								return;

@@ -161,9 +161,9 @@ namespace TORNETIA
 				{
 					// Every installed printer is scanned per driver name, and each match
 					// overwrites PortName, so the last matching USB port wins.
-					foreach (string PrinterName1 in PrinterSettings.InstalledPrinters)
+					foreach (string InstalledPrinter in PrinterSettings.InstalledPrinters)
 					{
-						PRINTER_INFO_2 Info = PrtAccess.GetPrinterInfo(PrinterName1);
+						PRINTER_INFO_2 Info = PrtAccess.GetPrinterInfo(InstalledPrinter);
 						if (Info.pDriverName == DriverName)
 						{
 							string PortName = Info.pPortName;
