@@ -143,7 +143,7 @@ namespace TORNETIA
 										tmpPtr, typeof(PORT_INFO_1));
 				tmpPtr = (IntPtr)((long)tmpPtr + Marshal.SizeOf(
 										 typeof(PORT_INFO_1)));
-				rv[cnt] = pi.pName.ToString();
+				rv[cnt] = pi.pName;
 			}
 			Marshal.FreeHGlobal(pPorts);
 			return rv;
@@ -411,8 +411,7 @@ namespace TORNETIA
 					break;
 				case PortType.LPT:
 					ChangeDriversPort();
-					string _LptName = PortName + ":";
-					rc = LPTPortOpen(ref hPort, _LptName);
+					rc = LPTPortOpen(ref hPort, PortName + ":");
 					if(rc)
 					{
 						System.Threading.Thread.Sleep(100);

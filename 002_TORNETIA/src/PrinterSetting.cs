@@ -90,7 +90,7 @@ namespace TORNETIA
 					break;
 				case PortType.LPT:
 					{
-						TORNETIA.LPTSetting setting = new LPTSetting();
+						LPTSetting setting = new LPTSetting();
 						setting.PrnCtrl = PrnCtrl;
 						if (setting.ShowDialog() == DialogResult.OK)
 						{
@@ -154,7 +154,6 @@ namespace TORNETIA
 		private void SelectUsbPort()
 		{
 			// Only the USB interface resolves its port from the installed printer drivers.
-			if (PrnCtrl.porttype != PortType.USB) return;
 			if (PrnCtrl.porttype == PortType.USB)
 			{
 				foreach (string DriverName in PrnCtrl.DriverNames)
