@@ -18,8 +18,7 @@ namespace WindowsApplication1
         public Form1()
         {
             Load += Form1_Load;
-            global::System.Collections.ArrayList __ENCList2 = __ENCList;
-            lock (__ENCList2)
+            lock (__ENCList)
                 __ENCList.Add(new global::System.WeakReference(this));
             InitializeComponent();
         }

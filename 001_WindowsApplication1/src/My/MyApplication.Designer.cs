@@ -22,8 +22,7 @@ namespace WindowsApplication1.My
         [global::System.Diagnostics.DebuggerStepThrough()]
         public MyApplication() : base(global::Microsoft.VisualBasic.ApplicationServices.AuthenticationMode.Windows)
         {
-            global::System.Collections.ArrayList __ENCList2 = __ENCList;
-            lock (__ENCList2)
+            lock (__ENCList)
                 __ENCList.Add(new global::System.WeakReference(this));
             this.IsSingleInstance = false;
             this.EnableVisualStyles = true;
