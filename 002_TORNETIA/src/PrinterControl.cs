@@ -64,7 +64,7 @@ namespace TORNETIA
 
 		private ComLib	Com32 = new ComLib();
 
-		struct PrinterList
+		struct PrinterModel
 		{
 			public string PrinterName;
 			public string [] DriverName;
@@ -75,7 +75,7 @@ namespace TORNETIA
 
 		string ChangedPrinterName = "";
 		string OriginalPortName = "";
-		private PrinterList[] List;
+		private PrinterModel[] List;
 
 
 		public IntPtr hPort;
@@ -92,7 +92,7 @@ namespace TORNETIA
 		{
 			// Models are matched by exact PrinterName. DriverName[0] is also the name passed to
 			// the status monitor.
-			List = new PrinterList[4];
+			List = new PrinterModel[4];
 			List[0].PrinterName = "RP 3300";
 			List[0].DriverName = new string[1] { "LANNOVEX Electronics RP 3300" };
 			List[0].type = PrinterType.CT_S851;
@@ -221,7 +221,7 @@ namespace TORNETIA
 			PrinterName= "RP 3300";
 			printertype=PrinterType.CT_S851;
 
-			foreach(PrinterList Printer in List)
+			foreach(PrinterModel Printer in List)
 			{
 				if(Printer.PrinterName == Name)
 				{
@@ -543,17 +543,17 @@ namespace TORNETIA
 				{
 					int prev = 0;
 					uint lerr;
-					Win32Com.COMSTAT cost;
+					Win32Com.COMSTAT comStat;
 					// Polls every 100 ms, up to 30 times (about 3 s), until the input count is
 					// nonzero and unchanged between two polls. For example, counts of 0, 12, 20,
 					// 20 read 20 bytes. A queue that stays empty leaves buffer null and count 0.
 					for(int ii = 0;ii < 30;ii++)
 					{
-						if(!Com32.ClearCommError(out lerr,out cost))
+						if(!Com32.ClearCommError(out lerr,out comStat))
 						{
 							break;
 						}
-						int now = (int)cost.cbInQue;
+						int now = (int)comStat.cbInQue;
 						if(now > 0 && prev == now)
 						{
 							break;
